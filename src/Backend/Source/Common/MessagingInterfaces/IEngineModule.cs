@@ -1,0 +1,6 @@
+namespace Pegasus.Common.MessagingInterfaces
+{
+    public interface IEngineModule
+    {
+    }
+}
