@@ -1,4 +1,5 @@
 using NanoDropQC.Backend.Engines.InstrumentEngine;
+using NanoDropQC.Backend.Engines.InstrumentEngine.NetMQ;
 using Pegasus.Backend.Services.BaseServer;
 using Pegasus.Common.MessagingExtensions.MassTransit.Filters;
 using Pegasus.Common.MessagingInterfaces;
@@ -19,7 +20,7 @@ namespace Pegasus.Backend.Services.InstrumentServer
         {
             base.Stop(hostControl);
 
-            NanoDropQC.Backend.Engines.InstrumentEngine.NetMQ.TetheredMessenger.Singleton.Close();
+            TetheredMessenger.Singleton.Close();
 
             _container.Dispose();
 
